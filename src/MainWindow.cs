@@ -6,6 +6,19 @@ namespace PSTConverterWizard
 
     public partial class MainWindow : Form
     {
+        private string c133cc54bfb02f9580bdeb2239e30c6af = Application.StartupPath;
+
+        public MainWindow()
+        {
+            Application.ThreadException += (sender, e) => this.AddLoggingData(e.Exception.Message);
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.Run(new MainWindow());
+        }
+
         private void AddLoggingData(string error)
         {
             // Any failure is swallowed so logging never stops the conversion.
